@@ -36,7 +36,9 @@ public class camposition : MonoBehaviour {
 		
 		currentHeight = Mathf.Lerp (currentHeight, wantedHeight, heightDamping * Time.deltaTime);
 		
-		transform.position = target.position;
+		// Distance behind the target along the damped angle, at the damped height.
+		transform.position = target.position - Quaternion.Euler (0, currentRotationAngle, 0) * Vector3.forward * distance;
+		transform.position = new Vector3 (transform.position.x, currentHeight, transform.position.z);
 		transform.LookAt (target);
 	}
 	

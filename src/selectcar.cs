@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using UnityEngine.UI;
-using VacuumShaders.TerrainToMesh;
 
 public class selectcar : MonoBehaviour {
     public  static int sessionCounter = 0;
@@ -138,6 +137,22 @@ public class selectcar : MonoBehaviour {
             CarRend[3].material.color = Color.yellow;
             CarRend2[3].material.color = Color.yellow;
         }
+        if(PlayerPrefs.GetInt("color[4]") == 1) {
+            CarRend[4].material.color = Color.green;
+            CarRend2[4].material.color = Color.green;
+        }
+        else if(PlayerPrefs.GetInt("color[4]") == 2) {
+            CarRend[4].material.color = Color.red;
+            CarRend2[4].material.color = Color.red;
+        }
+        else if(PlayerPrefs.GetInt("color[4]") == 3) {
+            CarRend[4].material.color = Color.blue;
+            CarRend2[4].material.color = Color.blue;
+        }
+        else if(PlayerPrefs.GetInt("color[4]") == 4) {
+            CarRend[4].material.color = Color.yellow;
+            CarRend2[4].material.color = Color.yellow;
+        }
         // Starts with the first car selected, since it is always available.
         GameManager.instance.carsno = 0;
         // The ONCE key reads 0 until PERMENANT_VAR stores 100. This runs the unlock reset only on
@@ -250,6 +265,7 @@ public class selectcar : MonoBehaviour {
     }
 
     void play_ad() {
+        GameManager.instance.carsno = i;
         adimage.SetActive(false);
         lock_main.SetActive(false);
         adbutt.SetActive(false);

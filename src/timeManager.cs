@@ -40,10 +40,12 @@ public class timeManager : MonoBehaviour
     {
         if (!pause)
         {
-            // The rating is recomputed from 3 every frame. A time exactly equal to a threshold
-            // matches none of the strict comparisons, so for that frame it keeps the higher
-            // rating.
-            star = 3;
+            // While the round runs the rating is recomputed from 3 every frame; once it stops
+            // (level complete, pause, time over) the last rating is kept. A time exactly equal to
+            // a threshold matches none of the strict comparisons, so for that frame it keeps the
+            // higher rating.
+            if (GameObject.Find("gamecontroller").GetComponent<gamecntroler>().timeoverchk == true)
+                star = 3;
             if(this.LevelTime > this.firstStarTime && this.LevelTime<this.SecondStarTime && GameObject.Find("gamecontroller").GetComponent<gamecntroler>().timeoverchk == true)
             {
                 star = 2;

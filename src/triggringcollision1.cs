@@ -319,6 +319,8 @@ public class triggringcollision1 : MonoBehaviour
 		GameObject.Find ("gamecontroller").GetComponent<gamecntroler>().levlecompletedialog.SetActive(true);
 		GameObject.Find ("gamecontroller").GetComponent<gamecntroler>().levelscompletlist=true;
 		GameObject.Find ("gamecontroller").GetComponent<gamecntroler>().Endfuntion ();
+		// The level's star rating, shown by the level select.
+		PlayerPrefs.SetInt("star"+PlayerPrefs.GetInt("levelConditions"), GameObject.Find ("gamecontroller").GetComponent<gamecntroler>().timemangerobj.GetComponent<timeManager>().star);
 		
 	}
 	/// <summary>
