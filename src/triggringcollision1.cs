@@ -320,7 +320,7 @@ public class triggringcollision1 : MonoBehaviour
 		GameObject.Find ("gamecontroller").GetComponent<gamecntroler>().levelscompletlist=true;
 		GameObject.Find ("gamecontroller").GetComponent<gamecntroler>().Endfuntion ();
 		// The level's star rating, shown by the level select.
-		PlayerPrefs.SetInt("star"+PlayerPrefs.GetInt("levelConditions"), GameObject.Find ("gamecontroller").GetComponent<gamecntroler>().timemangerobj.GetComponent<timeManager>().star);
+		PlayerPrefs.SetInt("star"+levelindexs, GameObject.Find ("gamecontroller").GetComponent<gamecntroler>().timemangerobj.GetComponent<timeManager>().star);
 		
 	}
 	/// <summary>

@@ -20,7 +20,7 @@ namespace UnityEngine {
 		}
 
 		static List<GameObject> objects = new List<GameObject> ();
-		static Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo> ();
+		static Dictionary<(Type, string, bool), MethodInfo> methods = new Dictionary<(Type, string, bool), MethodInfo> ();
 		static bool inFrame, dropPending;
 		internal static int scene;
 
@@ -30,9 +30,8 @@ namespace UnityEngine {
 
 		// A fresh start: no objects, scene 0 active, time 0 at scale 1, nothing saved.
 		public static void Reset () {
-			foreach (GameObject o in objects)
-				o.destroyed = true;
-			objects.Clear ();
+			foreach (GameObject o in objects.ToArray ())
+				Remove (o);
 			SceneManager.active = new Scene (0, "0");
 			Time.timeScale = 1;
 			Time.deltaTime = 0;
@@ -67,7 +66,7 @@ namespace UnityEngine {
 					Call (b, "Update", null);
 				foreach (MonoBehaviour b in Scripts (false)) {
 					foreach (Routine r in b.routines.ToArray ())
-						if (Due (r) && b.routines.Contains (r))
+						if (Due (r))
 							Step (b, r);
 					foreach (Routine r in b.invokes.ToArray ())
 						if (Due (r)) {
@@ -221,15 +220,14 @@ namespace UnityEngine {
 		}
 
 		static MethodInfo Method (Type type, string name, bool withArg) {
-			string key = type.FullName + ":" + name + ":" + withArg;
 			MethodInfo found;
-			if (methods.TryGetValue (key, out found))
+			if (methods.TryGetValue ((type, name, withArg), out found))
 				return found;
 			for (Type t = type; t != null && t != typeof(MonoBehaviour) && found == null; t = t.BaseType)
 				foreach (MethodInfo m in t.GetMethods (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 					if (m.Name == name && m.GetParameters ().Length <= 1 && (found == null || (m.GetParameters ().Length == 1) == withArg))
 						found = m;
-			methods[key] = found;
+			methods[(type, name, withArg)] = found;
 			return found;
 		}
 	}
