@@ -654,7 +654,8 @@ public class gamecntroler : MonoBehaviour
         // again, after the car has been placed and targeted above.
         rccmaincamera.GetComponent<EVP.VehicleCameraController>().enabled = false;
         rccmaincamera.GetComponent<EVP.VehicleCameraController>().enabled = true;
-        // The time manager stays paused here, and only DeactiveDialogueBox clears it.
+        // The time manager stays paused here. DeactiveDialogueBox clears it, and for level 2,
+        // which has no dialogue, waitforthreescnd does.
         timemangerobj.GetComponent<timeManager>().pause = true;
     }
 
@@ -692,6 +693,7 @@ public class gamecntroler : MonoBehaviour
                     AudioListener.pause = false;
                     rccmaincamera.GetComponent<EVP.VehicleCameraController>().target = Main_player.transform;
                     Main_player.SetActive(true);
+                    timemangerobj.GetComponent<timeManager>().pause = false;
                     trigringobj.transform.position = new Vector3(568.72f, 1.09f, -122.7f);
                 }
             }

@@ -38,6 +38,9 @@ public class LevelTests : EngineTest {
 		Assert.True (game.Cubes[1].activeSelf);
 		Assert.Equal (1, Time.timeScale);
 		Assert.True (game.pausechk);
+		Host.Run (3.5f);
+		Assert.Equal (3.5, game.timemangerobj.GetComponent<timeManager> ().LevelTime, 1);
+		Assert.Equal ("00:03", game.timemangerobj.GetComponent<timeManager> ().timer.text);
 	}
 
 	[Fact]
