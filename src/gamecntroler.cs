@@ -793,7 +793,7 @@ public class gamecntroler : MonoBehaviour
     {
         // Applies the layout stored in setingchose. Hidden controls get zero scale as well as
         // being deactivated, and shown ones get their layout scale back.
-        if (GameManager.instance.setingchose == 0)
+        if (GameManager.instance.setingchose == 2)
         {
             gasslider.SetActive(false);
             steerslider.SetActive(false);
@@ -820,7 +820,7 @@ public class gamecntroler : MonoBehaviour
             rightbtn.SetActive(true);
         }
 
-        else if (GameManager.instance.setingchose == 1)
+        else if (GameManager.instance.setingchose == 0)
 
         {
             steerslider.SetActive(true);
@@ -847,7 +847,7 @@ public class gamecntroler : MonoBehaviour
 
         }
 
-        else if (GameManager.instance.setingchose == 2)
+        else if (GameManager.instance.setingchose == 1)
         {
             gasslider.SetActive(false);
             steerslider.SetActive(false);

@@ -90,8 +90,13 @@ public class LevelTests : EngineTest {
 		game.butons ();
 		Assert.Equal (2, GameManager.instance.setingchose);
 		Assert.True (game.leftbtn.activeSelf);
+		game.slider ();
+		game.gasslider.SetActive (false);
+		game.leftbtn.SetActive (true);
 		game.btnchoseoptn ();
-		Assert.True (game.btntouch.activeSelf);
+		Assert.True (game.gasslider.activeSelf);
+		Assert.False (game.leftbtn.activeSelf);
+		game.butons ();
 		game.slidervalget.value = 1;
 		Host.Frame (0.02f);
 		Assert.True (game.brakebtn.activeSelf);
