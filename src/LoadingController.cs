@@ -86,8 +86,7 @@ public class LoadingController : MonoBehaviour {
 		camera2.SetActive(false);
     }
 	void Update() {
-		// Unlike the level select script, ResumeGame here does not restore gameescape, so the exit
-		// dialog can be opened only once per scene load.
+		// ResumeGame sets gameescape back, so Escape can open the exit dialog again.
 		if (Input.GetKey (KeyCode.Escape) && gameescape) {
 			exitdialog.SetActive (true);
 			AudioListener.pause = true;
@@ -114,6 +113,7 @@ public class LoadingController : MonoBehaviour {
 	}
 	public void ResumeGame(){
 		exitdialog.SetActive (false);
+		gameescape = true;
 		Time.timeScale = 1;
 		AudioListener.pause = false;
 	}

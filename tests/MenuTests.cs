@@ -106,7 +106,7 @@ public class MenuTests : EngineTest {
 	}
 
 	[Fact]
-	public void LoadingController_play_opens_page_1_and_escape_works_once_per_load () {
+	public void LoadingController_play_opens_page_1_and_escape_opens_the_exit_dialog_again_after_resume () {
 		LoadingController menu = Place<LoadingController> ("mainmenu");
 		menu.playbnis1.AddComponent<Button> ();
 		menu.btnsteering.AddComponent<Image> ();
@@ -118,8 +118,13 @@ public class MenuTests : EngineTest {
 		Host.Frame (0.02f);
 		Assert.True (menu.exitdialog.activeSelf);
 		menu.ResumeGame ();
+		Host.keysHeld.Clear ();
 		Host.Frame (0.02f);
 		Assert.False (menu.exitdialog.activeSelf);
+		Host.keysHeld.Add (KeyCode.Escape);
+		Host.Frame (0.02f);
+		Assert.True (menu.exitdialog.activeSelf);
+		menu.ResumeGame ();
 		Host.keysHeld.Clear ();
 		menu.btnplay ();
 		Host.Run (0.1f);
