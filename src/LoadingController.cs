@@ -115,7 +115,7 @@ public class LoadingController : MonoBehaviour {
 		exitdialog.SetActive (false);
 		gameescape = true;
 		Time.timeScale = 1;
-		AudioListener.pause = false;
+		AudioListener.pause = !soundis;
 	}
 	IEnumerator nextmovment(float waitTime){
 		yield return new WaitForSeconds (waitTime);

@@ -127,7 +127,7 @@ public class levelsel : MonoBehaviour {
         menuitems.SetActive(true);
         gameescape = true;
 		Time.timeScale = 1;
-		AudioListener.pause = false;
+		AudioListener.pause = !soundis;
 	}
 	/// <summary>
 	/// Runs after the loading delay: hides the spinner, switches from the loading camera to the
