@@ -294,8 +294,8 @@ public class triggringcollision1 : MonoBehaviour
 		fillarea.SetActive(false);
 	}
 	/// <summary>
-	/// The order matters. First the dialog is hidden and the camera and player are restored.
-	/// ScaleChangetoZero and hiding the animation follow. The completion dialog opens 0.4 s after
+	/// The order matters. First the dialog is hidden and the camera, player and audio are
+	/// restored. ScaleChangetoZero and hiding the animation follow. The completion dialog opens 0.4 s after
 	/// that, for a total of about 0.7 s from a level 1 arrival (0.3 + 0.4).
 	/// </summary>
 	IEnumerator levelcompletdelly(float duration)
@@ -305,6 +305,7 @@ public class triggringcollision1 : MonoBehaviour
 		GameObject.Find ("gamecontroller").GetComponent<gamecntroler> ().rccmaincamera.SetActive (true);
 
 		GameObject.Find ("gamecontroller").GetComponent<gamecntroler> ().Main_player.SetActive (true);
+		AudioListener.pause=false;
 		GameObject.Find ("gamecontroller").GetComponent<gamecntroler> ().ScaleChangetoZero();
 
 		animatnobject.SetActive(false);

@@ -234,13 +234,16 @@ public class LevelTests : EngineTest {
 		triggringcollision1 spot = Place<triggringcollision1> ("spot");
 		Hide (spot.dummyvanis);
 		gamecntroler game = Playing (2);
+		Host.Frame (0.02f);
 		spot.gameObject.SendMessage ("OnTriggerEnter", game.Main_player.AddComponent<Collider> ());
 		Assert.True (spot.animatnobject.activeSelf);
 		Assert.True (spot.dummyvanis[0].activeSelf);
 		Assert.False (game.rccmaincamera.activeSelf);
+		Assert.True (AudioListener.pause);
 		Host.Run (2.7f);
 		Assert.True (game.levlecompletedialog.activeSelf);
 		Assert.True (game.rccmaincamera.activeSelf);
+		Assert.False (AudioListener.pause);
 		Assert.Equal (3, PlayerPrefs.GetInt ("Level"));
 	}
 
