@@ -209,6 +209,7 @@ public class LevelTests : EngineTest {
 		Assert.Equal (0, Time.timeScale);
 		Host.Run (1);
 		Assert.Equal (200.52, timer.LevelTime, 2);
+		Assert.Equal (0, timer.star);
 	}
 
 	[Fact]
