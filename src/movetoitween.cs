@@ -24,12 +24,13 @@ public class movetoitween : MonoBehaviour {
 				}
 		}
 		/// <summary>
-		/// Any collider leaving clears the flag and swings the model back to 0, not only the
-		/// player.
+		/// The player leaving clears the flag and swings the model back to 0.
 		/// </summary>
 		void OnTriggerExit(Collider col){
-				Collisionis = false;
-				iTween.RotateTo (model, iTween.Hash ("z", 0, "delay", .1, "speed", 3, "looptype", "none", "easetype", "easeinlinear", "islocal", true));
+				if (col.tag.Equals ("Player")) {
+						Collisionis = false;
+						iTween.RotateTo (model, iTween.Hash ("z", 0, "delay", .1, "speed", 3, "looptype", "none", "easetype", "easeinlinear", "islocal", true));
+				}
 	
 		}
 }
