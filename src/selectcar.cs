@@ -577,7 +577,7 @@ public class selectcar : MonoBehaviour {
     public void backxxx() {
         if(i == 2) {
 
-            if(PlayerPrefs.GetInt(CAR2_UNLOCKED) == 1) {
+            if(PlayerPrefs.GetInt(CAR2_UNLOCKED) == 0) {
                 lock_show();
             }
             next1.SetActive(true);
