@@ -728,9 +728,9 @@ public class selectcar : MonoBehaviour {
         }
     }
     /// <summary>
-    /// Paints the current car and stores the choice as 1 green, 2 red, 3 blue or 4 yellow under
-    /// color[i]. Start reads the same numbers, and 0 or any other value leaves the material colour
-    /// as it is.
+    /// Paints both renderers of the current car and stores the choice as 1 green, 2 red, 3 blue
+    /// or 4 yellow under color[i]. Start reads the same numbers, and 0 or any other value leaves
+    /// the material colour as it is.
     /// </summary>
     public void greencolor() {
         if(i == 0) {
@@ -773,6 +773,7 @@ public class selectcar : MonoBehaviour {
             CarRend[9].material.color = Color.green;
             PlayerPrefs.SetInt("color[9]", 1);
         }
+        CarRend2[i].material.color = CarRend[i].material.color;
     }
 
     public void redcolor() {
@@ -816,6 +817,7 @@ public class selectcar : MonoBehaviour {
             CarRend[9].material.color = Color.red;
             PlayerPrefs.SetInt("color[9]", 2);
         }
+        CarRend2[i].material.color = CarRend[i].material.color;
     }
 
     public void bluecolor() {
@@ -859,6 +861,7 @@ public class selectcar : MonoBehaviour {
             CarRend[9].material.color = Color.blue;
             PlayerPrefs.SetInt("color[9]", 3);
         }
+        CarRend2[i].material.color = CarRend[i].material.color;
     }
     public void yellowcolor() {
         if(i == 0) {
@@ -901,5 +904,6 @@ public class selectcar : MonoBehaviour {
             CarRend[9].material.color = Color.yellow;
             PlayerPrefs.SetInt("color[9]", 4);
         }
+        CarRend2[i].material.color = CarRend[i].material.color;
     }
 }
