@@ -295,8 +295,8 @@ public class triggringcollision1 : MonoBehaviour
 	}
 	/// <summary>
 	/// The order matters. First the dialog is hidden and the camera, player and audio are
-	/// restored. ScaleChangetoZero and hiding the animation follow. The completion dialog opens 0.4 s after
-	/// that, for a total of about 0.7 s from a level 1 arrival (0.3 + 0.4).
+	/// restored. ScaleChangetoZero and hiding the animation follow. The completion dialog opens
+	/// 0.4 s after that, for a total of about 0.7 s from a level 1 arrival (0.3 + 0.4).
 	/// </summary>
 	IEnumerator levelcompletdelly(float duration)
 	{
