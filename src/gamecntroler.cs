@@ -1136,8 +1136,7 @@ public class gamecntroler : MonoBehaviour
     {
 
         yield return new WaitForSeconds(waitTime);
-        int current_level1 = PlayerPrefs.GetInt("levelConditions");
-        PlayerPrefs.SetInt("levelConditions", current_level1);
+        PlayerPrefs.SetInt("levelConditions", PlayerPrefs.GetInt("levelConditions"));
         Application.LoadLevel("Main_Menu");
     }
 
@@ -1147,12 +1146,11 @@ public class gamecntroler : MonoBehaviour
     {
         AdsManager.Instance.hideBanner();
         
-        int i11 = PlayerPrefs.GetInt("levelConditions");
         // Advances the selected level by one, then loads build index 4.
-        PlayerPrefs.SetInt("levelConditions", i11 + 1);
+        PlayerPrefs.SetInt("levelConditions", PlayerPrefs.GetInt("levelConditions") + 1);
         levelscompletlist = true;
         splashobj.SetActive(true);
-        Application.LoadLevel(4);
+        Application.LoadLevel(sceneindex);
     }
 
     //Skip level button
@@ -1163,10 +1161,9 @@ public class gamecntroler : MonoBehaviour
         // Must run before levelConditions is incremented below, because Endfuntion compares the
         // level being skipped with Level, and after the increment they would no longer match.
         Endfuntion();
-        int i11 = PlayerPrefs.GetInt("levelConditions");
-        PlayerPrefs.SetInt("levelConditions", i11 + 1);
+        PlayerPrefs.SetInt("levelConditions", PlayerPrefs.GetInt("levelConditions") + 1);
         splashobj.SetActive(true);
-        Application.LoadLevel(4);
+        Application.LoadLevel(sceneindex);
         
     }
 
@@ -1180,12 +1177,11 @@ public class gamecntroler : MonoBehaviour
         AdsManager.Instance.hideBanner();
         AudioListener.pause = true;
 
-        int i1 = PlayerPrefs.GetInt("levelConditions");
         // Writes back the same level, so replaying keeps the current one.
-        PlayerPrefs.SetInt("levelConditions", i1);
+        PlayerPrefs.SetInt("levelConditions", PlayerPrefs.GetInt("levelConditions"));
 
         splashobj.SetActive(true);
-        Application.LoadLevel(4);
+        Application.LoadLevel(sceneindex);
         splashobj.SetActive(true);
     }
     public void Endfuntion()
@@ -1200,10 +1196,9 @@ public class gamecntroler : MonoBehaviour
             if (levelscompletlist)
             {
 
-                int i12 = PlayerPrefs.GetInt("Level");
                 if (PlayerPrefs.GetInt("levelConditions") == PlayerPrefs.GetInt("Level"))
                 {
-                    PlayerPrefs.SetInt("Level", i12 + 1);
+                    PlayerPrefs.SetInt("Level", PlayerPrefs.GetInt("Level") + 1);
                 }
                 // Clearing the flag makes a second call in the same scene do nothing, so one
                 // completion advances Level at most once.
