@@ -170,7 +170,7 @@ public class gamecntroler : MonoBehaviour
     public GameObject pausebtn;
     bool scalone = true;
 
-    int valueis;
+    int lvlno;
     void Start()
     {
 
@@ -422,17 +422,17 @@ public class gamecntroler : MonoBehaviour
         // Endfuntion does nothing until next_level or skip_level sets this.
         levelscompletlist = false;
 
-        // levelConditions is a 1-based level number. Arrays indexed per level use valueis - 1, so
+        // levelConditions is a 1-based level number. Arrays indexed per level use lvlno - 1, so
         // level 3 uses Cubes[2], dialogue_box[2] and levelsdata[2]. A value below 1 gives a
         // negative index and throws.
-        valueis = PlayerPrefs.GetInt("levelConditions");
+        lvlno = PlayerPrefs.GetInt("levelConditions");
         //starting position
         if (GameManager.instance.Scene == 0)
         {
             #region ShowDialog
             // Level 2 starts driving straight away with no intro dialogue. Every other race level
             // freezes time and waits for DeactiveDialogueBox.
-            if (valueis == 2)
+            if (lvlno == 2)
             {
 
                 Time.timeScale = 1f;
@@ -442,20 +442,20 @@ public class gamecntroler : MonoBehaviour
                 gameoverchk = true;
                 pausechk = true;
 
-                Cubes[valueis - 1].SetActive(true);
+                Cubes[lvlno - 1].SetActive(true);
                 collisiontext.SetActive(true);
             }
 
             else
             {
-                Cubes[valueis - 1].SetActive(true);
+                Cubes[lvlno - 1].SetActive(true);
                 // Time stays frozen until DeactiveDialogueBox restores the scale and hides the
                 // same dialogue_box entry.
                 Time.timeScale = 0f;
                 ScaleChangetoZero();
-                dialogue_box[valueis - 1].SetActive(true);
+                dialogue_box[lvlno - 1].SetActive(true);
                 // The radar arrow for the selected car points at this level's car.
-                arrowsarray[GameManager.instance.carsno].GetComponent<RadarArrow>().target = Car[valueis - 1].transform;
+                arrowsarray[GameManager.instance.carsno].GetComponent<RadarArrow>().target = Car[lvlno - 1].transform;
                 // All four status flags are false while a dialogue is up, which keeps btnpause
                 // from acting until play starts.
                 gameoverchk = false;
@@ -508,10 +508,10 @@ public class gamecntroler : MonoBehaviour
         if (GameManager.instance.Scene == 0)//race game
         {
             #region levels
-            if (valueis == 1) //1
+            if (lvlno == 1) //1
             {
                 leveltext.text = "1";
-                // Each level places the car, turns on its levelsdata entry at valueis - 1, and
+                // Each level places the car, turns on its levelsdata entry at lvlno - 1, and
                 // sets the three star-time thresholds on the time manager.
                 Main_player.transform.position = new Vector3(567.6243f, 0.5841708f, -112.6536f);
                 Main_player.transform.rotation = Quaternion.Euler(0, 0, 0);
@@ -524,7 +524,7 @@ public class gamecntroler : MonoBehaviour
                 timemangerobj.GetComponent<timeManager>().ThirdStarTime = 120f;
             }
 
-            if (valueis == 2)
+            if (lvlno == 2)
             {
                 leveltime = 60f;
                 leveltext.text = "2";
@@ -537,7 +537,7 @@ public class gamecntroler : MonoBehaviour
                 timemangerobj.GetComponent<timeManager>().ThirdStarTime = 140f;
             }
 
-            if (valueis == 3)
+            if (lvlno == 3)
             {
                 leveltime = 80f;
                 leveltext.text = "3";
@@ -550,7 +550,7 @@ public class gamecntroler : MonoBehaviour
                 timemangerobj.GetComponent<timeManager>().ThirdStarTime = 160f;
             }
 
-            if (valueis == 4)
+            if (lvlno == 4)
             {
                 leveltime = 120f;
                 leveltext.text = "4";
@@ -563,7 +563,7 @@ public class gamecntroler : MonoBehaviour
                 timemangerobj.GetComponent<timeManager>().ThirdStarTime = 180f;
             }
 
-            if (valueis == 5)
+            if (lvlno == 5)
             {
                 leveltime = 140f;
                 leveltext.text = "5";
@@ -576,7 +576,7 @@ public class gamecntroler : MonoBehaviour
                 timemangerobj.GetComponent<timeManager>().ThirdStarTime = 140f;
             }
 
-            if (valueis == 6)
+            if (lvlno == 6)
             {
                 leveltime = 180f;
                 leveltext.text = "6";
@@ -589,7 +589,7 @@ public class gamecntroler : MonoBehaviour
                 timemangerobj.GetComponent<timeManager>().ThirdStarTime = 140f;
             }
 
-            if (valueis == 8)
+            if (lvlno == 8)
             {
                 leveltime = 290f;
                 leveltext.text = "8";
@@ -603,7 +603,7 @@ public class gamecntroler : MonoBehaviour
                 timemangerobj.GetComponent<timeManager>().ThirdStarTime = 140f;
             }
 
-            if (valueis == 7)
+            if (lvlno == 7)
             {
                 leveltime = 200f;
                 leveltext.text = "7";
@@ -617,7 +617,7 @@ public class gamecntroler : MonoBehaviour
                 timemangerobj.GetComponent<timeManager>().ThirdStarTime = 140f;
             }
 
-            if (valueis == 9)
+            if (lvlno == 9)
             {
                 leveltime = 220f;
                 leveltext.text = "9";
@@ -630,10 +630,10 @@ public class gamecntroler : MonoBehaviour
                 timemangerobj.GetComponent<timeManager>().ThirdStarTime = 140f;
             }
 
-            else if (valueis == 10)
+            else if (lvlno == 10)
             {
                 leveltime = 240f;
-                leveltext.text = ("" + valueis);
+                leveltext.text = ("" + lvlno);
                 Main_player.transform.position = new Vector3(567.6243f, 0.5841708f, -112.6536f);
                 Main_player.transform.rotation = Quaternion.Euler(0, 0, 0);
 
@@ -678,14 +678,14 @@ public class gamecntroler : MonoBehaviour
         AudioListener.pause = false;
         if (GameManager.instance.Scene == 0)
         {
-            if (valueis == 1)
+            if (lvlno == 1)
             {
 
                 AudioListener.pause = false;
                 trigringobj.transform.position = new Vector3(568.72f, 1.09f, -122.7f);
             }
 
-            if (valueis == 2)
+            if (lvlno == 2)
             {
                 // levelstartchk is always true here because it is set just above.
                 if (levelstartchk)
@@ -698,7 +698,7 @@ public class gamecntroler : MonoBehaviour
                 }
             }
 
-            if (valueis == 3)
+            if (lvlno == 3)
             {
                 if (levelstartchk)
                 {
@@ -709,7 +709,7 @@ public class gamecntroler : MonoBehaviour
                 }
             }
 
-            if (valueis == 4)
+            if (lvlno == 4)
             {
                 if (levelstartchk)
                 {
@@ -720,7 +720,7 @@ public class gamecntroler : MonoBehaviour
                 }
             }
 
-            if (valueis == 5)
+            if (lvlno == 5)
             {
                 if (levelstartchk)
                 {
@@ -731,7 +731,7 @@ public class gamecntroler : MonoBehaviour
                 }
             }
 
-            if (valueis == 6)
+            if (lvlno == 6)
             {
                 if (levelstartchk)
                 {
@@ -742,7 +742,7 @@ public class gamecntroler : MonoBehaviour
                 }
             }
 
-            if (valueis == 7)
+            if (lvlno == 7)
             {
                 if (levelstartchk)
                 {
@@ -753,7 +753,7 @@ public class gamecntroler : MonoBehaviour
                 }
             }
 
-            if (valueis == 8)
+            if (lvlno == 8)
             {
                 if (levelstartchk)
                 {
@@ -764,7 +764,7 @@ public class gamecntroler : MonoBehaviour
                 }
             }
 
-            if (valueis == 9)
+            if (lvlno == 9)
             {
                 if (levelstartchk)
                 {
@@ -775,7 +775,7 @@ public class gamecntroler : MonoBehaviour
                 }
             }
 
-            else if (valueis == 10)
+            else if (lvlno == 10)
             {
                 if (levelstartchk)
                 {
@@ -1262,9 +1262,9 @@ public class gamecntroler : MonoBehaviour
         timeoverchk = true;
         pausechk = true;
         Time.timeScale = 1f;
-        // Hides the same dialogue_box entry Start showed, so valueis must still hold this level's
+        // Hides the same dialogue_box entry Start showed, so lvlno must still hold this level's
         // number.
-        dialogue_box[valueis - 1].SetActive(false);
+        dialogue_box[lvlno - 1].SetActive(false);
         ScaleChangetoOne();
     }
 
