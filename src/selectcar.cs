@@ -37,36 +37,6 @@ public class selectcar : MonoBehaviour {
     public Slider break1is;
 
     void Start() {
-        int r;
-        r = PlayerPrefs.GetInt("color[0]");
-
-        int s;
-
-        s = PlayerPrefs.GetInt("color[1]");
-        int w;
-
-        w = PlayerPrefs.GetInt("color[2]");
-        int x;
-
-        x = PlayerPrefs.GetInt("color[3]");
-        int y;
-
-        y = PlayerPrefs.GetInt("color[4]");
-        int z;
-
-        z = PlayerPrefs.GetInt("color[5]");
-        int q;
-
-        q = PlayerPrefs.GetInt("color[6]");
-        int j;
-
-        j = PlayerPrefs.GetInt("color[7]");
-        int k;
-
-        k = PlayerPrefs.GetInt("color[8]");
-        int l;
-
-        l = PlayerPrefs.GetInt("color[9]");
         coin = PlayerPrefs.GetInt("coin");
 
         coins.text = string.Empty + coin;
