@@ -24,8 +24,8 @@ public class selectcar : MonoBehaviour {
     public Text             coins;
 
     private int   coin;
-    private int   i;
-    private int   a;
+    private int   carIndex;
+    private int   forwardCount;
     
     public GameObject unlockimg1;
     public GameObject unlockimg2;
@@ -132,8 +132,8 @@ public class selectcar : MonoBehaviour {
         }
 
         back1.SetActive(false);
-        i = 0;
-        a = 0;
+        carIndex = 0;
+        forwardCount = 0;
         // The static counter is shared by every instance and outlives scene loads, so it is reset
         // here on each visit.
         sessionCounter = 0;
@@ -235,7 +235,7 @@ public class selectcar : MonoBehaviour {
     }
 
     void play_ad() {
-        GameManager.instance.carsno = i;
+        GameManager.instance.carsno = carIndex;
         adimage.SetActive(false);
         lock_main.SetActive(false);
         adbutt.SetActive(false);
@@ -249,17 +249,17 @@ public class selectcar : MonoBehaviour {
     }
 
     /// <summary>
-    /// Buys the car currently shown, with index i from 1 to 4, costing 1000, 2000, 3000 or 4000
-    /// coins. Each car after the second needs every earlier car unlocked first. For example, at i
-    /// == 3 with 3500 saved coins and cars 2 and 3 owned, the player pays 3000, keeps 500 and owns
-    /// car 4. With too few coins nothing happens. Index 0 has no branch because the first car is
-    /// always free.
+    /// Buys the car currently shown, with carIndex from 1 to 4, costing 1000, 2000, 3000 or 4000
+    /// coins. Each car after the second needs every earlier car unlocked first. For example, at
+    /// carIndex 3 with 3500 saved coins and cars 2 and 3 owned, the player pays 3000, keeps 500
+    /// and owns car 4. With too few coins nothing happens. Index 0 has no branch because the first
+    /// car is always free.
     /// </summary>
     public void adbutton() {
         adimage.SetActive(false);
 
 
-        if(i == 1) {
+        if(carIndex == 1) {
             if(PlayerPrefs.GetInt(CAR2_UNLOCKED) != 1) {
 
                 // The balance is read from PlayerPrefs while the deduction uses the coin field.
@@ -276,7 +276,7 @@ public class selectcar : MonoBehaviour {
                 }
             }
         }
-       else if(i == 2) {
+       else if(carIndex == 2) {
             if(PlayerPrefs.GetInt(CAR2_UNLOCKED) == 1 && PlayerPrefs.GetInt(CAR3_UNLOCKED) != 1) {
 
                 if(PlayerPrefs.GetInt("coin") >= 2000) {
@@ -292,7 +292,7 @@ public class selectcar : MonoBehaviour {
             }
         }
 
-        else if(i == 3) {
+        else if(carIndex == 3) {
             Debug.Log("ok");
             if(PlayerPrefs.GetInt(CAR2_UNLOCKED) == 1 && PlayerPrefs.GetInt(CAR3_UNLOCKED) == 1 && PlayerPrefs.GetInt(CAR4_UNLOCKED) != 1) {
 
@@ -309,7 +309,7 @@ public class selectcar : MonoBehaviour {
             }
         }
 
-        else if(i == 4) {
+        else if(carIndex == 4) {
             Debug.Log("ok");
             if(PlayerPrefs.GetInt(CAR2_UNLOCKED) == 1 && PlayerPrefs.GetInt(CAR3_UNLOCKED) == 1 && PlayerPrefs.GetInt(CAR4_UNLOCKED) == 1 && PlayerPrefs.GetInt(CAR5_UNLOCKED) != 1) {
 
@@ -414,16 +414,16 @@ public class selectcar : MonoBehaviour {
     }
 
     /// <summary>
-    /// Advances to the next car, 1 to 4. Index 4 hides the next button, so i never climbs past 4
-    /// through this path. Each step slides the shown car out to x 83.55 and the new one in to x
-    /// 78.86 over five seconds. The camera z moves 300, 295.95, 290.89, 285.8, 281.01 for cars 0 to
-    /// 4, so each car has a fixed camera stop.
+    /// Advances to the next car, 1 to 4. Index 4 hides the next button, so carIndex never climbs
+    /// past 4 through this path. Each step slides the shown car out to x 83.55 and the new one in
+    /// to x 78.86 over five seconds. The camera z moves 300, 295.95, 290.89, 285.8, 281.01 for cars
+    /// 0 to 4, so each car has a fixed camera stop.
     /// </summary>
     public void next() {
         adimage.SetActive(false);
-        i++;
+        carIndex++;
 
-        if(i == 1) {
+        if(carIndex == 1) {
             Debug.Log(" i is 1");
 
 
@@ -450,17 +450,17 @@ public class selectcar : MonoBehaviour {
                 unlockimg1.SetActive(false);
                 unlock_show();
             }
-            Debug.Log(i);
+            Debug.Log(carIndex);
             // The sliders only show fixed ratings per car. The same numbers are repeated in back,
             // so both places must change together.
             speed1.value = 40;
             stering1.value = 50;
             break1is.value = 30;
-            // a counts forward steps taken and is only read by backxxx.
-            a++;
+            // forwardCount counts forward steps taken and is only read by backxxx.
+            forwardCount++;
             back1.SetActive(true);
         }
-        else if(i == 2) {
+        else if(carIndex == 2) {
             Debug.Log(" i is 2");
 
 
@@ -486,7 +486,7 @@ public class selectcar : MonoBehaviour {
             stering1.value = 60;
             break1is.value = 45;
         }
-        else if(i == 3) {
+        else if(carIndex == 3) {
             Debug.Log("tyre4");
             iTween.MoveTo(carmodel[2], iTween.Hash("X", 83.55f, "delay", 0.1f, "easetype", "easeinlinear", "onstart", "rotatetyreback3", "onstarttarget", gameObject, "time", 5.0f));
             iTween.MoveTo(carmodel[3], iTween.Hash("X", 78.86f, "delay", 0.1f, "easetype", "easeinlinear", "onstart", "rotatetyre4", "onstarttarget", gameObject, "time", 5.0f));
@@ -505,12 +505,12 @@ public class selectcar : MonoBehaviour {
                 unlockimg3.SetActive(false);
                 unlock_show();
             }
-            Debug.Log(i);
+            Debug.Log(carIndex);
             speed1.value = 65;
             stering1.value = 80;
             break1is.value = 70;
         }
-        else if(i == 4) {
+        else if(carIndex == 4) {
 
             iTween.MoveTo(carmodel[3], iTween.Hash("X", 83.55f, "delay", 0.1f, "easetype", "easeinlinear", "onstart", "rotatetyreback4", "onstarttarget", gameObject, "time", 5.0f));
             iTween.MoveTo(carmodel[4], iTween.Hash("X", 78.86f, "delay", 0.1f, "easetype", "easeinlinear", "onstart", "rotatetyre5", "onstarttarget", gameObject, "time", 5.0f));
@@ -529,7 +529,7 @@ public class selectcar : MonoBehaviour {
                 unlockimg4.SetActive(false);
                 unlock_show();
             }
-            Debug.Log(i);
+            Debug.Log(carIndex);
             speed1.value = 90;
             stering1.value = 90;
             break1is.value = 100; 
@@ -540,12 +540,12 @@ public class selectcar : MonoBehaviour {
 
 
     /// <summary>
-    /// Adjusts buttons based on i before decrementing it, so the checks refer to the car being
-    /// left. It does nothing when a is still 0, which keeps i from falling below 0 if no forward
-    /// step was taken.
+    /// Adjusts buttons based on carIndex before decrementing it, so the checks refer to the car
+    /// being left. It does nothing when forwardCount is still 0, which keeps carIndex from falling
+    /// below 0 if no forward step was taken.
     /// </summary>
     public void backxxx() {
-        if(i == 2) {
+        if(carIndex == 2) {
 
             if(PlayerPrefs.GetInt(CAR2_UNLOCKED) == 0) {
                 lock_show();
@@ -553,26 +553,26 @@ public class selectcar : MonoBehaviour {
             next1.SetActive(true);
 
         }
-        else if(i == 1) {
+        else if(carIndex == 1) {
 
             back1.SetActive(false);
             next1.SetActive(true);
         }
-        if(a == 2) {
+        if(forwardCount == 2) {
             Debug.Log("aya");
             next1.SetActive(true);
         }
 
-        if(a != 0) {
-            i--;
-            if(i == 0) {
+        if(forwardCount != 0) {
+            carIndex--;
+            if(carIndex == 0) {
 
                 lock_main.SetActive(false);
                 select1.SetActive(true);
                 adbutt.SetActive(false);
             }
 
-            else if(i == 1) {
+            else if(carIndex == 1) {
 
             }
         }
@@ -581,13 +581,13 @@ public class selectcar : MonoBehaviour {
     /// <summary>
     /// Steps back one car and mirrors next: the same positions, camera stops and ratings for the
     /// car arrived at. The first car needs no lock check because it is always free, and it hides
-    /// the back button to stop i going below 0.
+    /// the back button to stop carIndex going below 0.
     /// </summary>
     public void back() { 
         adimage.SetActive(false);
-        i--;
+        carIndex--;
 
-        if(i == 3) {
+        if(carIndex == 3) {
 
             iTween.MoveTo(carmodel[4], iTween.Hash("X", 83.55f, "delay", 0.1f, "easetype", "easeinlinear", "onstart", "rotatetyreback5", "onstarttarget", gameObject, "time", 5.0f));
             iTween.MoveTo(carmodel[3], iTween.Hash("X", 78.86f, "delay", 0.1f, "easetype", "easeinlinear", "onstart", "rotatetyre4", "onstarttarget", gameObject, "time", 5.0f));
@@ -609,16 +609,16 @@ public class selectcar : MonoBehaviour {
                 GameManager.instance.carsno = 3;
                 unlock_show();
             }
-            Debug.Log(i);
+            Debug.Log(carIndex);
             speed1.value = 65;
             stering1.value = 80;
             break1is.value = 70;
             next1.SetActive(true);
             back1.SetActive(true);
         }
-        // These are separate ifs rather than else-ifs. Only one can match because i changes only
-        // once per call.
-        if(i == 2) {
+        // These are separate ifs rather than else-ifs. Only one can match because carIndex changes
+        // only once per call.
+        if(carIndex == 2) {
 
             iTween.MoveTo(carmodel[3], iTween.Hash("X", 83.55f, "delay", 0.1f, "easetype", "easeinlinear", "onstart", "rotatetyreback4", "onstarttarget", gameObject, "time", 5.0f));
             iTween.MoveTo(carmodel[2], iTween.Hash("X", 78.86f, "delay", 0.1f, "easetype", "easeinlinear", "onstart", "rotatetyre3", "onstarttarget", gameObject, "time", 5.0f));
@@ -639,14 +639,14 @@ public class selectcar : MonoBehaviour {
                 unlockimg4.SetActive(false);
                 unlock_show();
             }
-            Debug.Log(i);
+            Debug.Log(carIndex);
             speed1.value = 50;
             stering1.value = 60;
             break1is.value = 45;
             next1.SetActive(true);
             back1.SetActive(true);
         }
-        if(i == 1) {
+        if(carIndex == 1) {
 
             iTween.MoveTo(carmodel[2], iTween.Hash("X", 83.55f, "delay", 0.1f, "easetype", "easeinlinear", "onstart", "rotatetyreback3", "onstarttarget", gameObject, "time", 5.0f));
             iTween.MoveTo(carmodel[1], iTween.Hash("X", 78.86f, "delay", 0.1f, "easetype", "easeinlinear", "onstart", "rotatetyre2", "onstarttarget", gameObject, "time", 5.0f));
@@ -670,14 +670,14 @@ public class selectcar : MonoBehaviour {
                 unlockimg4.SetActive(false);
                 unlock_show();
             }
-            Debug.Log(i);
+            Debug.Log(carIndex);
             speed1.value = 40;
             stering1.value = 50;
             break1is.value = 30;
             next1.SetActive(true); 
             back1.SetActive(true);
         }
-        else if(i == 0) {
+        else if(carIndex == 0) {
 
             iTween.MoveTo(carmodel[1], iTween.Hash("X", 83.55f, "delay", 0.1f, "easetype", "easeinlinear", "onstart", "rotatetyreback2", "onstarttarget", gameObject, "time", 5.0f));
             iTween.MoveTo(carmodel[0], iTween.Hash("X", 78.86f, "delay", 0.1f, "easetype", "easeinlinear", "onstart", "rotatetyre1", "onstarttarget", gameObject, "time", 5.0f));
@@ -689,7 +689,7 @@ public class selectcar : MonoBehaviour {
             unlockimg3.SetActive(false);
             unlockimg4.SetActive(false);
             unlock_show();
-            Debug.Log(i);
+            Debug.Log(carIndex);
             speed1.value = 40;
             stering1.value = 30;
             break1is.value = 35;
@@ -699,181 +699,181 @@ public class selectcar : MonoBehaviour {
     }
     /// <summary>
     /// Paints both renderers of the current car and stores the choice as 1 green, 2 red, 3 blue
-    /// or 4 yellow under color[i]. Start reads the same numbers, and 0 or any other value leaves
-    /// the material colour as it is.
+    /// or 4 yellow under color[carIndex]. Start reads the same numbers, and 0 or any other value
+    /// leaves the material colour as it is.
     /// </summary>
     public void greencolor() {
-        if(i == 0) {
+        if(carIndex == 0) {
             CarRend[0].material.color = Color.green;
             PlayerPrefs.SetInt("color[0]", 1);
         }
-        if(i == 1) {
+        if(carIndex == 1) {
             CarRend[1].material.color = Color.green;
             PlayerPrefs.SetInt("color[1]", 1);
         }
-        if(i == 2) {
+        if(carIndex == 2) {
             CarRend[2].material.color = Color.green;
             PlayerPrefs.SetInt("color[2]", 1);
         }
-        if(i == 3) {
+        if(carIndex == 3) {
             CarRend[3].material.color = Color.green;
             PlayerPrefs.SetInt("color[3]", 1);
         }
-        if(i == 4) {
+        if(carIndex == 4) {
             CarRend[4].material.color = Color.green;
             PlayerPrefs.SetInt("color[4]", 1);
         }
-        if(i == 5) {
+        if(carIndex == 5) {
             CarRend[5].material.color = Color.green;
             PlayerPrefs.SetInt("color[5]", 1);
         }
-        if(i == 6) {
+        if(carIndex == 6) {
             CarRend[6].material.color = Color.green;
             PlayerPrefs.SetInt("color[6]", 1);
         }
-        if(i == 7) {
+        if(carIndex == 7) {
             CarRend[7].material.color = Color.green;
             PlayerPrefs.SetInt("color[7]", 1);
         }
-        if(i == 8) {
+        if(carIndex == 8) {
             CarRend[8].material.color = Color.green;
             PlayerPrefs.SetInt("color[8]", 1);
         }
-        if(i == 9) {
+        if(carIndex == 9) {
             CarRend[9].material.color = Color.green;
             PlayerPrefs.SetInt("color[9]", 1);
         }
-        CarRend2[i].material.color = CarRend[i].material.color;
+        CarRend2[carIndex].material.color = CarRend[carIndex].material.color;
     }
 
     public void redcolor() {
-        if(i == 0) {
+        if(carIndex == 0) {
             CarRend[0].material.color = Color.red;
             PlayerPrefs.SetInt("color[0]", 2);
         }
-        if(i == 1) {
+        if(carIndex == 1) {
             CarRend[1].material.color = Color.red;
             PlayerPrefs.SetInt("color[1]", 2);
         }
-        if(i == 2) {
+        if(carIndex == 2) {
             CarRend[2].material.color = Color.red;
             PlayerPrefs.SetInt("color[2]", 2);
         }
-        if(i == 3) {
+        if(carIndex == 3) {
             CarRend[3].material.color = Color.red;
             PlayerPrefs.SetInt("color[3]", 2);
         }
-        if(i == 4) {
+        if(carIndex == 4) {
             CarRend[4].material.color = Color.red;
             PlayerPrefs.SetInt("color[4]", 2);
         }
-        if(i == 5) {
+        if(carIndex == 5) {
             CarRend[5].material.color = Color.red;
             PlayerPrefs.SetInt("color[5]", 2);
         }
-        if(i == 6) {
+        if(carIndex == 6) {
             CarRend[6].material.color = Color.red;
             PlayerPrefs.SetInt("color[6]", 2);
         }
-        if(i == 7) {
+        if(carIndex == 7) {
             CarRend[7].material.color = Color.red;
             PlayerPrefs.SetInt("color[7]", 2);
         }
-        if(i == 8) {
+        if(carIndex == 8) {
             CarRend[8].material.color = Color.red;
             PlayerPrefs.SetInt("color[8]", 2);
         }
-        if(i == 9) {
+        if(carIndex == 9) {
             CarRend[9].material.color = Color.red;
             PlayerPrefs.SetInt("color[9]", 2);
         }
-        CarRend2[i].material.color = CarRend[i].material.color;
+        CarRend2[carIndex].material.color = CarRend[carIndex].material.color;
     }
 
     public void bluecolor() {
-        if(i == 0) {
+        if(carIndex == 0) {
             CarRend[0].material.color = Color.blue;
             PlayerPrefs.SetInt("color[0]", 3);
         }
-        if(i == 1) {
+        if(carIndex == 1) {
             CarRend[1].material.color = Color.blue;
             PlayerPrefs.SetInt("color[1]", 3);
         }
-        if(i == 2) {
+        if(carIndex == 2) {
             CarRend[2].material.color = Color.blue;
             PlayerPrefs.SetInt("color[2]", 3);
         }
-        if(i == 3) {
+        if(carIndex == 3) {
             CarRend[3].material.color = Color.blue;
             PlayerPrefs.SetInt("color[3]", 3);
         }
-        if(i == 4) {
+        if(carIndex == 4) {
             CarRend[4].material.color = Color.blue;
             PlayerPrefs.SetInt("color[4]", 3);
         }
-        if(i == 5) {
+        if(carIndex == 5) {
             CarRend[5].material.color = Color.blue;
             PlayerPrefs.SetInt("color[5]", 3);
         }
-        if(i == 6) {
+        if(carIndex == 6) {
             CarRend[6].material.color = Color.blue;
             PlayerPrefs.SetInt("color[6]", 3);
         }
-        if(i == 7) {
+        if(carIndex == 7) {
             CarRend[7].material.color = Color.blue;
             PlayerPrefs.SetInt("color[7]", 3);
         }
-        if(i == 8) {
+        if(carIndex == 8) {
             CarRend[8].material.color = Color.blue;
             PlayerPrefs.SetInt("color[8]", 3);
         }
-        if(i == 9) {
+        if(carIndex == 9) {
             CarRend[9].material.color = Color.blue;
             PlayerPrefs.SetInt("color[9]", 3);
         }
-        CarRend2[i].material.color = CarRend[i].material.color;
+        CarRend2[carIndex].material.color = CarRend[carIndex].material.color;
     }
     public void yellowcolor() {
-        if(i == 0) {
+        if(carIndex == 0) {
             CarRend[0].material.color = Color.yellow;
             PlayerPrefs.SetInt("color[0]", 4);
         }
-        if(i == 1) {
+        if(carIndex == 1) {
             CarRend[1].material.color = Color.yellow;
             PlayerPrefs.SetInt("color[1]", 4);
         }
-        if(i == 2) {
+        if(carIndex == 2) {
             CarRend[2].material.color = Color.yellow;
             PlayerPrefs.SetInt("color[2]", 4);
         }
-        if(i == 3) {
+        if(carIndex == 3) {
             CarRend[3].material.color = Color.yellow;
             PlayerPrefs.SetInt("color[3]", 4);
         }
-        if(i == 4) {
+        if(carIndex == 4) {
             CarRend[4].material.color = Color.yellow;
             PlayerPrefs.SetInt("color[4]", 4);
         }
-        if(i == 5) {
+        if(carIndex == 5) {
             CarRend[5].material.color = Color.yellow;
             PlayerPrefs.SetInt("color[5]", 4);
         }
-        if(i == 6) {
+        if(carIndex == 6) {
             CarRend[6].material.color = Color.yellow;
             PlayerPrefs.SetInt("color[6]", 4);
         }
-        if(i == 7) {
+        if(carIndex == 7) {
             CarRend[7].material.color = Color.yellow;
             PlayerPrefs.SetInt("color[7]", 4);
         }
-        if(i == 8) {
+        if(carIndex == 8) {
             CarRend[8].material.color = Color.yellow;
             PlayerPrefs.SetInt("color[8]", 4);
         }
-        if(i == 9) {
+        if(carIndex == 9) {
             CarRend[9].material.color = Color.yellow;
             PlayerPrefs.SetInt("color[9]", 4);
         }
-        CarRend2[i].material.color = CarRend[i].material.color;
+        CarRend2[carIndex].material.color = CarRend[carIndex].material.color;
     }
 }
