@@ -226,10 +226,10 @@ public class levelSelectionis : MonoBehaviour {
 		}
 	}
 
-	public void OpenLevel(int a)
+	public void OpenLevel(int level)
 	{
 		
-		lvlno = a;
+		lvlno = level;
 
 		// A level opens only when its number is at most the saved "Level"; with no saved value,
 		// only level 0 and below pass.
